@@ -94,14 +94,25 @@ namespace DevExpress.XtraTab
 
         internal void ShowPages()
         {
+            TabPage selected = SelectedTab;
             int index = 0;
             foreach (XtraTabPage page in TabPages.Pages)
             {
                 bool shown = base.TabPages.Contains(page);
                 if (page.PageVisible && !shown) base.TabPages.Insert(index, page);
-                if (!page.PageVisible && shown) base.TabPages.Remove(page);
+                if (!page.PageVisible && shown)
+                {
+                    // Mono's TabControl shows no page when the selected one is removed, and fails
+                    // when that page holds the form's active control: both move off it first.
+                    Form form = FindForm();
+                    if (form != null && page.Contains(form.ActiveControl)) form.ActiveControl = this;
+                    if (page == SelectedTab && base.TabPages.Count > 1) SelectedIndex = index > 0 ? index - 1 : 1;
+                    base.TabPages.Remove(page);
+                }
                 if (page.PageVisible) index++;
             }
+            // Mono's TabControl keeps the selected index, not the page, when a page goes in before it.
+            if (selected != null && base.TabPages.Contains(selected)) SelectedTab = selected;
         }
 
         public void BeginInit() { }
