@@ -1,4 +1,5 @@
 using System;
+using System.Xml.Serialization;
 
 namespace RaldaTec
 {
@@ -28,7 +29,16 @@ namespace RaldaTec
     public class ImagePacket
     {
         public String SenderIP;
+        [XmlIgnore]
         public System.Drawing.Image Image;
         public String Format;
+
+        // The picture travels as its JPEG bytes, since XmlSerializer cannot write an Image.
+        [XmlElement("Image")]
+        public byte[] ImageBytes
+        {
+            get { return Image == null ? null : CommonClass.ImageToByte(Image); }
+            set { Image = value == null ? null : CommonClass.ByteToImage(value); }
+        }
     }
 }
