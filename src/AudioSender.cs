@@ -73,13 +73,18 @@ namespace RaldaTec
                 var buffer = new byte[10000];
                 Array.Copy(voice, buffer, length);
 
-                // One failed send skips the remaining addresses for this buffer, because the try
-                // wraps the whole loop.
                 foreach(var ip in DestIPs)
                 {
-                    transmitter = new UdpClient(ip, DestPort);
-                    transmitter.Send(buffer, length);
-                    transmitter.Close();
+                    try
+                    {
+                        transmitter = new UdpClient(ip, DestPort);
+                        transmitter.Send(buffer, length);
+                        transmitter.Close();
+                    }
+                    catch (Exception ex)
+                    {
+                        RaiseError(ex.Message);
+                    }
                }
             }
             catch (Exception ex)
