@@ -127,9 +127,14 @@ namespace RaldaTec.Tests
 
         private static void WaitForBytes(string file, int count)
         {
+            Assert.True(WaitUntil(() => new FileInfo(file).Length >= count), "the speaker played too little");
+        }
+
+        private static bool WaitUntil(Func<bool> done)
+        {
             var clock = Stopwatch.StartNew();
-            while (new FileInfo(file).Length < count && clock.Elapsed < Wait) Thread.Sleep(20);
-            Assert.True(new FileInfo(file).Length >= count, "the speaker played too little");
+            while (!done() && clock.Elapsed < Wait) Thread.Sleep(20);
+            return done();
         }
 
         [Fact]
@@ -209,8 +214,7 @@ namespace RaldaTec.Tests
             server.BeginErrorReadLine();
             try
             {
-                var clock = Stopwatch.StartNew();
-                while (!Accepts(port) && clock.Elapsed < Wait) Thread.Sleep(50);
+                WaitUntil(() => Accepts(port));
                 var errors = new List<string>();
                 var ftp = new FileTransfer();
                 ftp.ErrorRaised += (s, e) => errors.Add(e.Message);
