@@ -115,6 +115,15 @@ namespace DevExpress.XtraTab
             if (selected != null && base.TabPages.Contains(selected)) SelectedTab = selected;
         }
 
+        // The real control keeps its hidden pages, so they scale with the form; here they are
+        // not children of the base TabControl then, and take the scale from it.
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, specified);
+            foreach (XtraTabPage page in TabPages.Pages)
+                if (!base.TabPages.Contains(page)) page.Scale(factor);
+        }
+
         public void BeginInit() { }
 
         public void EndInit() { }
