@@ -57,9 +57,10 @@ namespace RaldaTec.Tests
             DateTime last = DateTime.Today.LastWorkDay();
             DateTime prev = DateTime.Today.PrevWorkDay();
             foreach (DateTime day in new[] { last, prev })
+            {
                 Assert.NotEqual(DayOfWeek.Saturday, day.DayOfWeek);
-            foreach (DateTime day in new[] { last, prev })
                 Assert.NotEqual(DayOfWeek.Sunday, day.DayOfWeek);
+            }
             Assert.InRange((DateTime.Today - last).Days, 0, 2);
             Assert.InRange((DateTime.Today - prev).Days, 1, 3);
             Assert.True(prev <= last);
