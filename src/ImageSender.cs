@@ -49,11 +49,14 @@ namespace RaldaTec
                 bw.Close();
                 ns.Close();
                 memstr.Close();
-                transmitter.Close();
             }
             catch (Exception ex)
             {
                 RaiseError(ex.Message);
+            }
+            finally
+            {
+                transmitter.Close();
             }
         }
 
@@ -80,11 +83,14 @@ namespace RaldaTec
                     bw.Close();
                     ns.Close();
                     memstr.Close();
-                    transmitter.Close();
                 }
                 catch (Exception ex)
                 {
                     RaiseError(ex.Message);
+                }
+                finally
+                {
+                    transmitter.Close();
                 }
             }
         }
