@@ -30,6 +30,7 @@ namespace RaldaTec
             DestIPs.Clear();
             DestIPs.Add(destip);
             DestPort = destport;
+            recorder?.Dispose();
             recorder = new WaveIn();
             // At 8 kHz, 16-bit mono, 100 ms gives 8000 × 2 × 0.1 = 1600 bytes per datagram.
             recorder.BufferMilliseconds = 100;
@@ -44,6 +45,7 @@ namespace RaldaTec
             DestIPs.Clear();
             DestIPs.AddRange(destips);
             DestPort = destport;
+            recorder?.Dispose();
             recorder = new WaveIn();
             recorder.BufferMilliseconds = 100;
             recorder.DeviceNumber = 0;
@@ -63,6 +65,7 @@ namespace RaldaTec
         public void StopRecording()
         {
             recorder.StopRecording();
+            recorder.Dispose();
         }
 
         private void BroadcastVoice(byte[] voice, int length)
@@ -79,11 +82,14 @@ namespace RaldaTec
                     {
                         transmitter = new UdpClient(ip, DestPort);
                         transmitter.Send(buffer, length);
-                        transmitter.Close();
                     }
                     catch (Exception ex)
                     {
                         RaiseError(ex.Message);
+                    }
+                    finally
+                    {
+                        transmitter.Close();
                     }
                }
             }

@@ -11,7 +11,7 @@ namespace NAudio.Wave
     /// The microphone: while recording, every BufferMilliseconds it raises DataAvailable with the
     /// next BufferMilliseconds of PCM in WaveFormat; past the file's end, or with none, silence.
     /// </summary>
-    public class WaveIn
+    public class WaveIn : IDisposable
     {
         private Stream input;
         private Thread thread;
@@ -37,6 +37,11 @@ namespace NAudio.Wave
             recording = false;
             if (thread != Thread.CurrentThread) thread?.Join();
             input?.Dispose();
+        }
+
+        public void Dispose()
+        {
+            StopRecording();
         }
 
         private void Record()
