@@ -4,8 +4,8 @@ namespace RaldaTec
     public delegate void ImageReceivedEventHandler(object sender, ImageReceivedEventArgs e);
     public delegate void FeedbackEventHandler(object sender, FeedbackEventArgs e);
     /// <summary>
-    /// Used by AudioSender and ImageSender to report failures, carrying only the exception's
-    /// message text in ExceptionEventArgs.Message, not the exception itself.
+    /// Used by every sender, receiver and FileTransfer to report failures, carrying only the
+    /// exception's message text in ExceptionEventArgs.Message, not the exception itself.
     /// </summary>
     public delegate void ExceptionEventHandler(object sender, ExceptionEventArgs e);
     public delegate void CommandPacketReceivedEventHandler(object sender, CommandPacketReceivedEventArgs e);
